@@ -1,0 +1,608 @@
+using UnityEngine;
+using GoogleMobileAds.Api;
+using Heyzap;
+using UnityEngine.UI;
+using UnityEngine.Advertisements;
+using UnityEngine.SocialPlatforms;
+using UnityEngine.SocialPlatforms.GameCenter;
+using System;
+
+public partial class AdsManager : MonoBehaviour
+{
+	private static AdsManager _instance = null;
+	private RewardBasedVideoAd rewardBasedVideo;
+
+
+	private InterstitialAd interstitial;
+
+	public static AdsManager Instance
+	{
+		get
+		{
+			// Lazy lookup for callers that run before Awake. If no AdsManager exists in the scene,
+			// FindObjectOfType returns null and the next line throws.
+			if (AdsManager._instance == null)
+			{
+				AdsManager._instance = UnityEngine.Object.FindObjectOfType<AdsManager>();
+				UnityEngine.Object.DontDestroyOnLoad(AdsManager._instance.gameObject);
+			}
+			return AdsManager._instance;
+		}
+	}
+
+	public GameObject Bicycle;
+
+	public static bool isWatchedRewarded;
+
+	private bool smallAdOnce = true;
+
+	private bool mediumAdOnce = true;
+
+	private bool largeAdOnce = true;
+
+	public static bool BannerAtLeft;
+
+	private void Awake()
+	{
+		// Keeps the first instance and destroys any later copy, for example one that comes back
+		// when its scene is reloaded.
+		if (_instance == null)
+		{ 
+			//If I am the first instance, make me the Singleton
+			_instance = this;
+			// Passing the component rather than its gameObject still keeps the whole object across
+			// loads, because Unity applies DontDestroyOnLoad to the root GameObject.
+			DontDestroyOnLoad(this);
+		}
+		else 
+		{
+			//If a Singleton already exists and you find
+			//another reference in scene, destroy it!
+			if(this != _instance)
+				Destroy(this.gameObject);
+		}
+	}
+
+	private BannerView bannerView;
+	private AdColony.InterstitialAd _ad;
+	private NativeExpressAdView nativeExpressAdView;
+	private NativeExpressAdView nativeExpressAdViewMedium;
+	private NativeExpressAdView nativeExpressAdViewLarge;
+
+	private string adcolonyZoneID;
+	private string rewardedVideoID;
+
+	private string nativeAdID;
+	private int Nativeheight;
+	private int Nativewidth;
+
+	private string MediumNativeAdID;
+	private int mediumNativeheight;
+	private int mediumNativewidth;
+
+	private string largeNativeAdID;
+	private int largeNativeheight;
+	private int largeNativewidth;
+
+	private AdPosition smallADPos;
+	private AdPosition mediumAdPos;
+	private AdPosition largeAdPos;
+
+	void Start()
+	{
+		// This flag is static, so resetting it here also clears it after a duplicate instance has
+		// been destroyed.
+		isWatchedRewarded = false;
+	}
+	//==============Adcolony============================
+
+
+
+	public void initAdcolonyAds(string zoneID, string AppID)
+	{
+		AdColony.AppOptions appOptions = new AdColony.AppOptions
+		{
+			UserId = "foo",
+			AdOrientation = AdColony.AdOrientationType.AdColonyOrientationAll
+		};
+
+		// Only this one zone is registered with AdColony, so requests for any other zone ID cannot
+		// be filled.
+		string[] zoneIds = new string[] {zoneID};
+		adcolonyZoneID = zoneID;
+
+		AdColony.Ads.Configure(AppID,
+			appOptions, 
+			zoneIds);
+		RegisterForAdsCallbacks();
+		this.RequestAdcolonyAd();
+	}
+
+	private void RequestAdcolonyAd()
+	{
+		AdColony.Ads.RequestInterstitialAd(adcolonyZoneID, null);
+	}
+	private void OnAdColonyRequestFilled(AdColony.InterstitialAd ad)
+	{
+		this._ad = ad;
+	}
+    private static void OnAdColonyAdExpiring(AdColony.InterstitialAd ad)
+    {
+        // Asks for a fresh ad in the same zone when the held ad is about to expire, so a current
+        // ad stays cached.
+        AdColony.Ads.RequestInterstitialAd(ad.ZoneId, null);
+    }
+    public void showAdcolonyAD()
+    {
+    }
+
+	//=============================admob=================================
+	public void initAdmobBanner(string admobID){
+		string adUnitId = admobID;
+		// BannerAtLeft is read only when the banner is built. Changing it later has no effect on
+		// the existing view.
+		if (BannerAtLeft)
+			bannerView = new BannerView (adUnitId, AdSize.Banner, AdPosition.BottomLeft);
+		else
+			bannerView = new BannerView (adUnitId, AdSize.Banner, AdPosition.BottomRight);
+		AdRequest request = new AdRequest.Builder ().Build ();
+		this.bannerView.LoadAd (request);
+		// The banner is hidden as soon as its load is requested, so it stays out of sight until it
+		// is shown on purpose.
+		this.hideBanner ();
+	}
+
+
+	//=========================applovin==============================
+
+	public void InitAppLovin(string sdk_key)
+	{
+		AppLovin.SetSdkKey(sdk_key);
+		AppLovin.InitializeSdk();
+		AppLovin.SetUnityAdListener(gameObject.name) ;
+	}
+
+
+	//================================Hey Zap====================
+
+
+
+	
+	public void showHeyzapUnity(){
+	}
+
+	/// <summary>
+	/// On a failed level Heyzap is tried first, then Unity Ads, then the AdMob fallback.
+	/// LevelComplete and LevelPause try Unity Ads before Heyzap.
+	/// </summary>
+	public void LevelFailed()
+	{
+		if (HZInterstitialAd.IsAvailable ()) {
+			heyzapShow ();
+		} else {
+			if (Advertisement.IsReady ()) {
+				Advertisement.Show ();
+			} else {
+				ShowInterstitail ();
+			}
+		}
+	}
+
+	public void LevelComplete()
+	{
+		if (Advertisement.IsReady ()) {
+			Advertisement.Show ();
+		} else {
+			if (HZInterstitialAd.IsAvailable ()) {
+				heyzapShow ();
+			} else {
+				ShowInterstitail ();
+			}
+		}
+	}
+
+	public void LevelPause()
+	{
+		if (Advertisement.IsReady()) {
+			Advertisement.Show ();
+		} else {
+			if (HZInterstitialAd.IsAvailable ()) {
+				heyzapShow ();
+			} else {
+				ShowInterstitail ();
+			}
+		}
+	}
+	/// <summary>
+	/// On a quit the order is AppLovin, then Heyzap, then Unity Ads. AdMob is never reached here.
+	/// </summary>
+	public void LevelQuit()
+	{
+		if (AppLovin.HasPreloadedInterstitial()) {
+			ShowAppLovin ();
+		} else {
+			if (HZInterstitialAd.IsAvailable ()) {
+				heyzapShow ();
+			} else {
+				ShowUnityADS ();
+			}
+		}
+	}
+	//unity-heyzap==============
+	public void showUnityHeyzap(){
+	}
+
+	//ShowUnityHeyzapApplovin==============
+	public void showUnityHeyzapApplovin()
+	{
+
+	}
+
+	//show unity-applovin-admob
+	public void showUnityApplovinAdmob(){
+
+	}
+
+	public void showUnityApplovinHeyzap(){
+	}
+
+	public void showHeyzapUnityApplovin(){
+	}
+
+	public void showUnityApplovin(){
+	}
+	//showHeyzapApplovin
+	public void showHeyzapApplovin(){
+	}
+
+
+	//========================admob video=========================
+	public void RequestRewardBasedVideo(string rewardedID)
+	{
+		
+		// The AdMob reward video is a shared singleton, and each call adds another copy of every
+		// handler below. Because the closed handler calls this method again, each close adds one
+		// more subscription, and after n closes every event fires n+1 times.
+		rewardBasedVideo = RewardBasedVideoAd.Instance;
+		string adUnitId = rewardedID;
+		rewardedVideoID = rewardedID;
+
+		rewardBasedVideo = RewardBasedVideoAd.Instance;
+
+		// Called when an ad request has successfully loaded.
+		rewardBasedVideo.OnAdLoaded += HandleRewardBasedVideoLoaded;
+		// Called when an ad request failed to load.
+		rewardBasedVideo.OnAdFailedToLoad += HandleRewardBasedVideoFailedToLoad;
+		// Called when an ad is shown.
+		rewardBasedVideo.OnAdOpening += HandleRewardBasedVideoOpened;
+		// Called when the ad starts to play.
+		rewardBasedVideo.OnAdStarted += HandleRewardBasedVideoStarted;
+		// Called when the user should be rewarded for watching a video.
+		rewardBasedVideo.OnAdRewarded += HandleRewardBasedVideoRewarded;
+		// Called when the ad is closed.
+		rewardBasedVideo.OnAdClosed += HandleRewardBasedVideoClosed;
+		// Called when the ad click caused the user to leave the application.
+		rewardBasedVideo.OnAdLeavingApplication += HandleRewardBasedVideoLeftApplication;
+
+
+		// The ID is kept in rewardedVideoID so the closed handler can reload the same unit.
+		this.rewardBasedVideo.LoadAd(this.createAdRequest(), adUnitId);
+	}
+
+	private AdRequest createAdRequest()
+	{
+		return new AdRequest.Builder()
+			.Build();
+	}
+	public void ShowRewardedUnityADS()
+	{
+		var options = new ShowOptions { resultCallback = HandleShowResult };
+	}
+	public void ShowRewardBasedVideo()
+	{
+	}
+	//====================================Native ADs====================
+
+	public void initSmallNativeAd(string nativeID, int width, int height, AdPosition smallNativePos)
+	{
+		// The string.Empty comparison runs first, but it is not a null dereference, so the order
+		// of the two checks does not matter. When the ID is empty or null, the earlier settings
+		// are kept unchanged.
+		if (nativeID != string.Empty && nativeID != null)
+		{
+			string adUnitId = nativeID;
+			nativeAdID = nativeID;
+			Nativeheight = height;
+			Nativewidth = width;
+
+			smallADPos = smallNativePos;
+		}
+	}
+
+	public void initMediumNativeAd(string nativeID, int width, int height, AdPosition NativeAdPosition)
+	{
+		if (nativeID != string.Empty && nativeID != null)
+		{
+			string adUnitId = nativeID;
+			MediumNativeAdID = nativeID;
+			mediumNativeheight = height;
+			mediumNativewidth = width;
+
+			mediumAdPos = NativeAdPosition;
+		}
+	}
+
+	public void initLargeNativeAd(string nativeID, int width, int height, AdPosition largeNativePos)
+	{
+		if (nativeID != string.Empty && nativeID != null)
+		{
+			string adUnitId = nativeID;
+			largeNativeAdID = nativeID;
+			largeNativeheight = height;
+			largeNativewidth = width;
+
+			largeAdPos = largeNativePos;
+		}
+	}
+
+	public void OnAdFailedToLoad(object sender, AdFailedToLoadEventArgs args)
+	{
+		print("Ad failed to load: " + args.Message);
+	}
+	public void OnAdClosed(object sender, EventArgs args)
+	{
+		print("Ad closed: ");
+
+	}
+	/// <summary>
+	/// Dispatches on a substring of the name, checked in order small, medium, large, so a name
+	/// containing "small" always takes the first branch. A name matching none of them does nothing.
+	/// </summary>
+	public void loadNativeAd(string name){
+        if (name.Contains("small"))
+        {
+            if (smallAdOnce)
+            {
+                if (smallADPos == AdPosition.BottomRight)
+                {
+                    // Pixel offsets anchor the view to the right or bottom edge, for example a
+                    // 320x100 view on a 1080x1920 screen is placed at (760, 1820). Screen size is
+                    // read only once, when the view is first created.
+                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), Screen.width - Nativewidth, Screen.height - Nativeheight);
+                }
+                else if (smallADPos == AdPosition.TopRight)
+                {
+                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), Screen.width - Nativewidth, 0);
+                }
+                else
+                {
+                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), smallADPos);
+                }
+            }
+            // The flag is cleared even when the view was not built here, so each size's view is
+            // created at most once per run and later calls only reload and hide the existing view.
+            smallAdOnce = false;
+
+            nativeExpressAdView.LoadAd(new AdRequest.Builder().Build());
+            // The view is hidden straight after its load request, so loading never makes it
+            // visible on its own.
+            nativeExpressAdView.Hide();
+        }
+        else if (name.Contains("medium"))
+        {
+            if (mediumAdOnce)
+            {
+                if (mediumAdPos == AdPosition.BottomRight)
+                {
+                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), Screen.width - mediumNativewidth, Screen.height - mediumNativeheight);
+                }
+                else if (mediumAdPos == AdPosition.TopRight)
+                {
+                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), Screen.width - mediumNativewidth, 0);
+                }
+                else
+                {
+                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), mediumAdPos);
+                }
+            }
+            mediumAdOnce = false;
+            nativeExpressAdViewMedium.LoadAd(new AdRequest.Builder().Build());
+            nativeExpressAdViewMedium.Hide();
+        }
+        else if (name.Contains("large"))
+        {
+            if (largeAdOnce)
+            {
+                if (largeAdPos == AdPosition.BottomRight)
+                {
+                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), Screen.width - largeNativewidth, Screen.height - largeNativeheight);
+                }
+                else if (largeAdPos == AdPosition.TopRight)
+                {
+                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), Screen.width - largeNativewidth, 0);
+                }
+                else
+                {
+                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), largeAdPos);
+                }
+            }
+            largeAdOnce = false;
+            nativeExpressAdViewLarge.LoadAd(new AdRequest.Builder().Build());
+            nativeExpressAdViewLarge.Hide();
+        }
+
+
+    }
+
+    public void showNativeAds(string name){
+
+    }
+
+	public void hideSmallNativeAd(){
+		if (nativeExpressAdView != null) {
+			nativeExpressAdView.Hide ();
+		}
+
+	}
+	public void hideMediumNativeAd(){
+		if (nativeExpressAdViewMedium != null) {
+			nativeExpressAdViewMedium.Hide ();
+		}
+	}
+	public void hideLargeNativeAd(){
+		if (nativeExpressAdViewLarge != null) {
+			nativeExpressAdViewLarge.Hide ();
+		}
+	}
+	public void initAdmobInterstitial(string interstitialID){
+		string adUnitId = interstitialID;
+		// Each call replaces the interstitial with a new one. requestInterstitial needs this to
+		// have run first, or it throws on null.
+		interstitial = new InterstitialAd (adUnitId);
+		AdRequest request = new AdRequest.Builder ().Build ();
+		this.interstitial.LoadAd (request);
+	}
+	private void requestInterstitial(){
+		AdRequest request = new AdRequest.Builder()
+			.Build();
+		interstitial.LoadAd(request);
+	}
+	public void InitUnityadd(string _unityid){
+		// Guards against initialising Unity Ads a second time.
+		if (!Advertisement.isInitialized) {
+			Advertisement.Initialize(_unityid);
+		}
+	}
+	public void InitHeyzap(string heyzapAD){
+		HeyzapAds.Start (heyzapAD, HeyzapAds.FLAG_NO_OPTIONS);
+		HZInterstitialAd.Fetch ();
+	}
+	//====================================Applovin========================
+	//applovin load
+	public void LoadAppLovin(){
+		AppLovin.PreloadInterstitial ();
+	}
+	//applovin load
+	public void LoadApLovinRewardedVideo(){
+		AppLovin.LoadRewardedInterstitial();
+	}
+	//Show rewarded videos
+	public void showRewardedUnityApplovin(){
+	}
+	//Applovin Show Video
+	public void ShowApLovinRewardedVideo(){
+
+	}
+	//=====================================Show ads according to availablity=====================
+	public void ShowUnityADS(){
+	}
+	public void ShowAppLovin(){
+	}
+	public void ShowInterstitail(){
+	}
+
+	//=========banner=========
+	public void showBanner(){
+	}
+	public void hideBanner(){
+		// Throws if initAdmobBanner has not run yet, because bannerView is still null.
+		bannerView.Hide ();
+	}
+	//heyzap
+	public void heyzapShow(){
+		// Fetches the next interstitial straight after showing one, so the next IsAvailable check
+		// can succeed.
+		HZInterstitialAd.Show ();
+		HZInterstitialAd.Fetch ();
+	}
+	public void showTestSuite(){
+	}
+
+	void onAppLovinEventReceived (string ev) {
+		Debug.Log ("unity applovin: " + ev);
+		if (ev.Contains ("REWARDAPPROVED")) {
+			// The event is expected to have the form "REWARDAPPROVED|amount|currency".
+			// double.Parse throws if the amount field is missing or is not a number.
+			string[] parts = ev.Split ('|');
+			double amount = double.Parse (parts [1]);
+			string currency = parts [2];
+			Debug.Log ("REWARD APPROVED INFO");
+		} else if (ev.Contains ("LOADEDREWARDED")) {
+			Debug.Log ("LOADED REWARDED");
+		} else if (ev.Contains ("LOADREWARDEDFAILED")) {
+			Debug.Log ("LOAD REWARDED FAILED");
+
+		} else if (ev.Contains ("HIDDENREWARDED")) {
+			// Preloads the next rewarded video as soon as the current one is hidden.
+			LoadApLovinRewardedVideo ();
+            Debug.Log("HIDDEN REWARDED");
+
+        }
+    }
+
+
+    //==================video==============
+
+    public void HandleRewardBasedVideoLoaded(object sender, EventArgs args)
+    {
+        print("HandleRewardBasedVideoLoaded event received.");
+    }
+
+    public void HandleRewardBasedVideoFailedToLoad(object sender, AdFailedToLoadEventArgs args)
+    {
+        print("HandleRewardBasedVideoFailedToLoad event received with message: "
+                             + args.Message);
+    }
+
+    public void HandleRewardBasedVideoOpened(object sender, EventArgs args)
+    {
+        print("HandleRewardBasedVideoOpened event received");
+    }
+
+    public void HandleRewardBasedVideoStarted(object sender, EventArgs args)
+    {
+        print("HandleRewardBasedVideoStarted event received");
+    }
+
+    public void HandleRewardBasedVideoClosed(object sender, EventArgs args)
+    {
+        print("HandleRewardBasedVideoClosed event received");
+        // Reloads right after a close, so a new reward video is always being fetched for the next
+        // time.
+        RequestRewardBasedVideo(rewardedVideoID);
+    }
+
+    public void HandleRewardBasedVideoRewarded(object sender, Reward args)
+    {
+        string type = args.Type;
+        double amount = args.Amount;
+        print(
+            "HandleRewardBasedVideoRewarded event received for "
+                        + amount.ToString() + " " + type);
+        // The reward is stored in PlayerPrefs under "GetReward", and Save writes it at once so it
+        // survives if the app is killed. Nothing in this class clears it.
+        PlayerPrefs.SetString("GetReward", "true");
+        PlayerPrefs.Save();
+    }
+
+    public void HandleRewardBasedVideoLeftApplication(object sender, EventArgs args)
+    {
+        print("HandleRewardBasedVideoLeftApplication event received");
+    }
+
+    //====================== Unity Ads callbacks ============================
+
+    private static void HandleShowResult(UnityEngine.Advertisements.ShowResult result)
+    {
+        UnityEngine.Debug.Log(result.ToString());
+        // Any result other than Finished, whether Skipped or Failed, is treated as a cancel.
+        if (result == UnityEngine.Advertisements.ShowResult.Finished)
+        {
+            game_Manager.instance.GiveRewardOnVideoFinished();
+        }
+        else
+        {
+            game_Manager.instance.RewardVideoCanceledPanel();
+        }
+    }
+}
