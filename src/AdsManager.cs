@@ -118,6 +118,12 @@ public partial class AdsManager : MonoBehaviour
 		this.RequestAdcolonyAd();
 	}
 
+	private void RegisterForAdsCallbacks()
+	{
+		AdColony.Ads.OnRequestInterstitial += OnAdColonyRequestFilled;
+		AdColony.Ads.OnExpiring += OnAdColonyAdExpiring;
+	}
+
 	private void RequestAdcolonyAd()
 	{
 		AdColony.Ads.RequestInterstitialAd(adcolonyZoneID, null);
