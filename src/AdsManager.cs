@@ -140,6 +140,12 @@ public partial class AdsManager : MonoBehaviour
     }
     public void showAdcolonyAD()
     {
+        if (_ad != null)
+        {
+            AdColony.Ads.ShowAd(_ad);
+            _ad = null;
+            this.RequestAdcolonyAd();
+        }
     }
 
 	//=============================admob=================================
@@ -175,6 +181,11 @@ public partial class AdsManager : MonoBehaviour
 
 	
 	public void showHeyzapUnity(){
+		if (HZInterstitialAd.IsAvailable ()) {
+			heyzapShow ();
+		} else {
+			ShowUnityADS ();
+		}
 	}
 
 	/// <summary>
@@ -236,39 +247,76 @@ public partial class AdsManager : MonoBehaviour
 	}
 	//unity-heyzap==============
 	public void showUnityHeyzap(){
+		if (Advertisement.IsReady ()) {
+			Advertisement.Show ();
+		} else {
+			heyzapShow ();
+		}
 	}
 
 	//ShowUnityHeyzapApplovin==============
 	public void showUnityHeyzapApplovin()
 	{
-
+		if (Advertisement.IsReady ()) {
+			Advertisement.Show ();
+		} else if (HZInterstitialAd.IsAvailable ()) {
+			heyzapShow ();
+		} else {
+			ShowAppLovin ();
+		}
 	}
 
 	//show unity-applovin-admob
 	public void showUnityApplovinAdmob(){
-
+		if (Advertisement.IsReady ()) {
+			Advertisement.Show ();
+		} else if (AppLovin.HasPreloadedInterstitial ()) {
+			ShowAppLovin ();
+		} else {
+			ShowInterstitail ();
+		}
 	}
 
 	public void showUnityApplovinHeyzap(){
+		if (Advertisement.IsReady ()) {
+			Advertisement.Show ();
+		} else if (AppLovin.HasPreloadedInterstitial ()) {
+			ShowAppLovin ();
+		} else {
+			heyzapShow ();
+		}
 	}
 
 	public void showHeyzapUnityApplovin(){
+		if (HZInterstitialAd.IsAvailable ()) {
+			heyzapShow ();
+		} else if (Advertisement.IsReady ()) {
+			Advertisement.Show ();
+		} else {
+			ShowAppLovin ();
+		}
 	}
 
 	public void showUnityApplovin(){
+		if (Advertisement.IsReady ()) {
+			Advertisement.Show ();
+		} else {
+			ShowAppLovin ();
+		}
 	}
 	//showHeyzapApplovin
 	public void showHeyzapApplovin(){
+		if (HZInterstitialAd.IsAvailable ()) {
+			heyzapShow ();
+		} else {
+			ShowAppLovin ();
+		}
 	}
 
 
 	//========================admob video=========================
 	public void RequestRewardBasedVideo(string rewardedID)
 	{
-		
-		// The AdMob reward video is a shared singleton, and each call adds another copy of every
-		// handler below. Because the closed handler calls this method again, each close adds one
-		// more subscription, and after n closes every event fires n+1 times.
 		rewardBasedVideo = RewardBasedVideoAd.Instance;
 		string adUnitId = rewardedID;
 		rewardedVideoID = rewardedID;
@@ -303,9 +351,13 @@ public partial class AdsManager : MonoBehaviour
 	public void ShowRewardedUnityADS()
 	{
 		var options = new ShowOptions { resultCallback = HandleShowResult };
+		Advertisement.Show ("rewardedVideo", options);
 	}
 	public void ShowRewardBasedVideo()
 	{
+		if (rewardBasedVideo.IsLoaded ()) {
+			rewardBasedVideo.Show ();
+		}
 	}
 	//====================================Native ADs====================
 
@@ -384,6 +436,8 @@ public partial class AdsManager : MonoBehaviour
                 {
                     nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), smallADPos);
                 }
+                nativeExpressAdView.OnAdFailedToLoad += OnAdFailedToLoad;
+                nativeExpressAdView.OnAdClosed += OnAdClosed;
             }
             // The flag is cleared even when the view was not built here, so each size's view is
             // created at most once per run and later calls only reload and hide the existing view.
@@ -410,6 +464,8 @@ public partial class AdsManager : MonoBehaviour
                 {
                     nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), mediumAdPos);
                 }
+                nativeExpressAdViewMedium.OnAdFailedToLoad += OnAdFailedToLoad;
+                nativeExpressAdViewMedium.OnAdClosed += OnAdClosed;
             }
             mediumAdOnce = false;
             nativeExpressAdViewMedium.LoadAd(new AdRequest.Builder().Build());
@@ -431,6 +487,8 @@ public partial class AdsManager : MonoBehaviour
                 {
                     nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), largeAdPos);
                 }
+                nativeExpressAdViewLarge.OnAdFailedToLoad += OnAdFailedToLoad;
+                nativeExpressAdViewLarge.OnAdClosed += OnAdClosed;
             }
             largeAdOnce = false;
             nativeExpressAdViewLarge.LoadAd(new AdRequest.Builder().Build());
@@ -441,7 +499,18 @@ public partial class AdsManager : MonoBehaviour
     }
 
     public void showNativeAds(string name){
-
+        if (name.Contains("small"))
+        {
+            nativeExpressAdView.Show();
+        }
+        else if (name.Contains("medium"))
+        {
+            nativeExpressAdViewMedium.Show();
+        }
+        else if (name.Contains("large"))
+        {
+            nativeExpressAdViewLarge.Show();
+        }
     }
 
 	public void hideSmallNativeAd(){
@@ -494,21 +563,40 @@ public partial class AdsManager : MonoBehaviour
 	}
 	//Show rewarded videos
 	public void showRewardedUnityApplovin(){
+		if (Advertisement.IsReady ("rewardedVideo")) {
+			ShowRewardedUnityADS ();
+		} else {
+			ShowApLovinRewardedVideo ();
+		}
 	}
 	//Applovin Show Video
 	public void ShowApLovinRewardedVideo(){
-
+		if (AppLovin.IsIncentInterstitialReady ()) {
+			AppLovin.ShowRewardedInterstitial ();
+		}
 	}
 	//=====================================Show ads according to availablity=====================
 	public void ShowUnityADS(){
+		if (Advertisement.IsReady ()) {
+			Advertisement.Show ();
+		}
 	}
 	public void ShowAppLovin(){
+		if (AppLovin.HasPreloadedInterstitial ()) {
+			AppLovin.ShowInterstitial ();
+			LoadAppLovin ();
+		}
 	}
 	public void ShowInterstitail(){
+		if (interstitial != null && interstitial.IsLoaded ()) {
+			interstitial.Show ();
+			requestInterstitial ();
+		}
 	}
 
 	//=========banner=========
 	public void showBanner(){
+		bannerView.Show ();
 	}
 	public void hideBanner(){
 		// Throws if initAdmobBanner has not run yet, because bannerView is still null.
@@ -522,6 +610,7 @@ public partial class AdsManager : MonoBehaviour
 		HZInterstitialAd.Fetch ();
 	}
 	public void showTestSuite(){
+		HeyzapAds.ShowMediationTestSuite ();
 	}
 
 	void onAppLovinEventReceived (string ev) {
@@ -533,6 +622,7 @@ public partial class AdsManager : MonoBehaviour
 			double amount = double.Parse (parts [1]);
 			string currency = parts [2];
 			Debug.Log ("REWARD APPROVED INFO");
+			game_Manager.instance.GiveRewardOnVideoFinished ();
 		} else if (ev.Contains ("LOADEDREWARDED")) {
 			Debug.Log ("LOADED REWARDED");
 		} else if (ev.Contains ("LOADREWARDEDFAILED")) {
@@ -575,7 +665,7 @@ public partial class AdsManager : MonoBehaviour
         print("HandleRewardBasedVideoClosed event received");
         // Reloads right after a close, so a new reward video is always being fetched for the next
         // time.
-        RequestRewardBasedVideo(rewardedVideoID);
+        rewardBasedVideo.LoadAd(createAdRequest(), rewardedVideoID);
     }
 
     public void HandleRewardBasedVideoRewarded(object sender, Reward args)
