@@ -37,6 +37,11 @@ public abstract class Scene : IDisposable
 		return printed;
 	}
 
+	protected static int Count(string printed, string text)
+	{
+		return printed.Split(text).Length - 1;
+	}
+
 	public void Dispose()
 	{
 		Console.SetOut(console);
