@@ -423,14 +423,15 @@ public partial class AdsManager : MonoBehaviour
             {
                 if (smallADPos == AdPosition.BottomRight)
                 {
-                    // Pixel offsets anchor the view to the right or bottom edge, for example a
-                    // 320x100 view on a 1080x1920 screen is placed at (760, 1820). Screen size is
-                    // read only once, when the view is first created.
-                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), Screen.width - Nativewidth, Screen.height - Nativeheight);
+                    // The view's size and offsets are density-independent, so the screen's pixels
+                    // are turned into them: a 320x100 view on a 1080x1920 screen at 420 dpi is
+                    // placed at (91, 631). Screen size is read only once, when the view is first
+                    // created.
+                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), (int)(Screen.width * 160 / Screen.dpi) - Nativewidth, (int)(Screen.height * 160 / Screen.dpi) - Nativeheight);
                 }
                 else if (smallADPos == AdPosition.TopRight)
                 {
-                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), Screen.width - Nativewidth, 0);
+                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), (int)(Screen.width * 160 / Screen.dpi) - Nativewidth, 0);
                 }
                 else
                 {
@@ -454,11 +455,11 @@ public partial class AdsManager : MonoBehaviour
             {
                 if (mediumAdPos == AdPosition.BottomRight)
                 {
-                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), Screen.width - mediumNativewidth, Screen.height - mediumNativeheight);
+                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), (int)(Screen.width * 160 / Screen.dpi) - mediumNativewidth, (int)(Screen.height * 160 / Screen.dpi) - mediumNativeheight);
                 }
                 else if (mediumAdPos == AdPosition.TopRight)
                 {
-                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), Screen.width - mediumNativewidth, 0);
+                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), (int)(Screen.width * 160 / Screen.dpi) - mediumNativewidth, 0);
                 }
                 else
                 {
@@ -477,11 +478,11 @@ public partial class AdsManager : MonoBehaviour
             {
                 if (largeAdPos == AdPosition.BottomRight)
                 {
-                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), Screen.width - largeNativewidth, Screen.height - largeNativeheight);
+                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), (int)(Screen.width * 160 / Screen.dpi) - largeNativewidth, (int)(Screen.height * 160 / Screen.dpi) - largeNativeheight);
                 }
                 else if (largeAdPos == AdPosition.TopRight)
                 {
-                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), Screen.width - largeNativewidth, 0);
+                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), (int)(Screen.width * 160 / Screen.dpi) - largeNativewidth, 0);
                 }
                 else
                 {

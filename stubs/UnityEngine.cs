@@ -123,6 +123,7 @@ namespace UnityEngine
 	{
 		public static int width { get { return 1080; } }
 		public static int height { get { return 1920; } }
+		public static float dpi { get { return 420; } }
 	}
 
 	// Kept in memory for the run.

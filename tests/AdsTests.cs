@@ -42,7 +42,7 @@ public class AdsTests : Scene
 		ads.initSmallNativeAd("ca-app-pub-4", 320, 100, AdPosition.BottomRight);
 		ads.loadNativeAd("small");
 		ads.showNativeAds("small");
-		Assert.EndsWith("native 320x100 ca-app-pub-4 at (760, 1820): hidden\nAdMob native 320x100 ca-app-pub-4 at (760, 1820): shown\n", Printed());
+		Assert.EndsWith("native 320x100 ca-app-pub-4 at (91, 631): hidden\nAdMob native 320x100 ca-app-pub-4 at (91, 631): shown\n", Printed());
 	}
 
 	[Fact]
@@ -183,8 +183,8 @@ public class AdsTests : Scene
 		ads.initSmallNativeAd("other-id", 50, 50, AdPosition.Top);
 		ads.loadNativeAd("small");
 		string printed = Printed();
-		Assert.Equal(2, Count(printed, "native 320x100 small-id at (760, 1820): loaded"));
-		Assert.Contains("native 300x250 medium-id at (780, 0): loaded", printed);
+		Assert.Equal(2, Count(printed, "native 320x100 small-id at (91, 631): loaded"));
+		Assert.Contains("native 300x250 medium-id at (111, 0): loaded", printed);
 		Assert.Contains("native 320x480 large-id at Center: loaded", printed);
 		Assert.DoesNotContain("other-id", printed);
 	}
