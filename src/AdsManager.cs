@@ -412,6 +412,11 @@ public partial class AdsManager : MonoBehaviour
 		print("Ad closed: ");
 
 	}
+	// Native view sizes and offsets are density-independent units, 160 to the inch.
+	private static int toDp(int pixels)
+	{
+		return (int)(pixels * 160 / Screen.dpi);
+	}
 	/// <summary>
 	/// Dispatches on a substring of the name, checked in order small, medium, large, so a name
 	/// containing "small" always takes the first branch. A name matching none of them does nothing.
@@ -423,15 +428,14 @@ public partial class AdsManager : MonoBehaviour
             {
                 if (smallADPos == AdPosition.BottomRight)
                 {
-                    // The view's size and offsets are density-independent, so the screen's pixels
-                    // are turned into them: a 320x100 view on a 1080x1920 screen at 420 dpi is
-                    // placed at (91, 631). Screen size is read only once, when the view is first
-                    // created.
-                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), (int)(Screen.width * 160 / Screen.dpi) - Nativewidth, (int)(Screen.height * 160 / Screen.dpi) - Nativeheight);
+                    // Offsets anchor the view to the right or bottom edge, for example a 320x100
+                    // view on a 1080x1920 screen at 420 dpi is placed at (91, 631). Screen size is
+                    // read only once, when the view is first created.
+                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), toDp(Screen.width) - Nativewidth, toDp(Screen.height) - Nativeheight);
                 }
                 else if (smallADPos == AdPosition.TopRight)
                 {
-                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), (int)(Screen.width * 160 / Screen.dpi) - Nativewidth, 0);
+                    nativeExpressAdView = new NativeExpressAdView(nativeAdID, new AdSize(Nativewidth, Nativeheight), toDp(Screen.width) - Nativewidth, 0);
                 }
                 else
                 {
@@ -455,11 +459,11 @@ public partial class AdsManager : MonoBehaviour
             {
                 if (mediumAdPos == AdPosition.BottomRight)
                 {
-                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), (int)(Screen.width * 160 / Screen.dpi) - mediumNativewidth, (int)(Screen.height * 160 / Screen.dpi) - mediumNativeheight);
+                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), toDp(Screen.width) - mediumNativewidth, toDp(Screen.height) - mediumNativeheight);
                 }
                 else if (mediumAdPos == AdPosition.TopRight)
                 {
-                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), (int)(Screen.width * 160 / Screen.dpi) - mediumNativewidth, 0);
+                    nativeExpressAdViewMedium = new NativeExpressAdView(MediumNativeAdID, new AdSize(mediumNativewidth, mediumNativeheight), toDp(Screen.width) - mediumNativewidth, 0);
                 }
                 else
                 {
@@ -478,11 +482,11 @@ public partial class AdsManager : MonoBehaviour
             {
                 if (largeAdPos == AdPosition.BottomRight)
                 {
-                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), (int)(Screen.width * 160 / Screen.dpi) - largeNativewidth, (int)(Screen.height * 160 / Screen.dpi) - largeNativeheight);
+                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), toDp(Screen.width) - largeNativewidth, toDp(Screen.height) - largeNativeheight);
                 }
                 else if (largeAdPos == AdPosition.TopRight)
                 {
-                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), (int)(Screen.width * 160 / Screen.dpi) - largeNativewidth, 0);
+                    nativeExpressAdViewLarge = new NativeExpressAdView(largeNativeAdID, new AdSize(largeNativewidth, largeNativeheight), toDp(Screen.width) - largeNativewidth, 0);
                 }
                 else
                 {
