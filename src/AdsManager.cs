@@ -150,13 +150,12 @@ public partial class AdsManager : MonoBehaviour
 
 	//=============================admob=================================
 	public void initAdmobBanner(string admobID){
-		string adUnitId = admobID;
 		// BannerAtLeft is read only when the banner is built. Changing it later has no effect on
 		// the existing view.
 		if (BannerAtLeft)
-			bannerView = new BannerView (adUnitId, AdSize.Banner, AdPosition.BottomLeft);
+			bannerView = new BannerView (admobID, AdSize.Banner, AdPosition.BottomLeft);
 		else
-			bannerView = new BannerView (adUnitId, AdSize.Banner, AdPosition.BottomRight);
+			bannerView = new BannerView (admobID, AdSize.Banner, AdPosition.BottomRight);
 		AdRequest request = new AdRequest.Builder ().Build ();
 		this.bannerView.LoadAd (request);
 		// The banner is hidden as soon as its load is requested, so it stays out of sight until it
@@ -318,7 +317,6 @@ public partial class AdsManager : MonoBehaviour
 	public void RequestRewardBasedVideo(string rewardedID)
 	{
 		rewardBasedVideo = RewardBasedVideoAd.Instance;
-		string adUnitId = rewardedID;
 		rewardedVideoID = rewardedID;
 
 		rewardBasedVideo = RewardBasedVideoAd.Instance;
@@ -340,7 +338,7 @@ public partial class AdsManager : MonoBehaviour
 
 
 		// The ID is kept in rewardedVideoID so the closed handler can reload the same unit.
-		this.rewardBasedVideo.LoadAd(this.createAdRequest(), adUnitId);
+		this.rewardBasedVideo.LoadAd(this.createAdRequest(), rewardedID);
 	}
 
 	private AdRequest createAdRequest()
@@ -368,7 +366,6 @@ public partial class AdsManager : MonoBehaviour
 		// are kept unchanged.
 		if (nativeID != string.Empty && nativeID != null)
 		{
-			string adUnitId = nativeID;
 			nativeAdID = nativeID;
 			Nativeheight = height;
 			Nativewidth = width;
@@ -381,7 +378,6 @@ public partial class AdsManager : MonoBehaviour
 	{
 		if (nativeID != string.Empty && nativeID != null)
 		{
-			string adUnitId = nativeID;
 			MediumNativeAdID = nativeID;
 			mediumNativeheight = height;
 			mediumNativewidth = width;
@@ -394,7 +390,6 @@ public partial class AdsManager : MonoBehaviour
 	{
 		if (nativeID != string.Empty && nativeID != null)
 		{
-			string adUnitId = nativeID;
 			largeNativeAdID = nativeID;
 			largeNativeheight = height;
 			largeNativewidth = width;
@@ -535,10 +530,9 @@ public partial class AdsManager : MonoBehaviour
 		}
 	}
 	public void initAdmobInterstitial(string interstitialID){
-		string adUnitId = interstitialID;
 		// Each call replaces the interstitial with a new one. requestInterstitial needs this to
 		// have run first, or it throws on null.
-		interstitial = new InterstitialAd (adUnitId);
+		interstitial = new InterstitialAd (interstitialID);
 		AdRequest request = new AdRequest.Builder ().Build ();
 		this.interstitial.LoadAd (request);
 	}
