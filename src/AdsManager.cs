@@ -319,8 +319,6 @@ public partial class AdsManager : MonoBehaviour
 		rewardBasedVideo = RewardBasedVideoAd.Instance;
 		rewardedVideoID = rewardedID;
 
-		rewardBasedVideo = RewardBasedVideoAd.Instance;
-
 		// Called when an ad request has successfully loaded.
 		rewardBasedVideo.OnAdLoaded += HandleRewardBasedVideoLoaded;
 		// Called when an ad request failed to load.
