@@ -685,11 +685,11 @@ public partial class AdsManager : MonoBehaviour
 
     //====================== Unity Ads callbacks ============================
 
-    private static void HandleShowResult(UnityEngine.Advertisements.ShowResult result)
+    private static void HandleShowResult(ShowResult result)
     {
-        UnityEngine.Debug.Log(result.ToString());
+        Debug.Log(result.ToString());
         // Any result other than Finished, whether Skipped or Failed, is treated as a cancel.
-        if (result == UnityEngine.Advertisements.ShowResult.Finished)
+        if (result == ShowResult.Finished)
         {
             game_Manager.instance.GiveRewardOnVideoFinished();
         }
